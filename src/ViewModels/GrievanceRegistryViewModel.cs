@@ -12,7 +12,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using Common;
 using Common.SmartePDSService;
-using Microsoft.Practices.Unity;
 
 namespace OthersModule.ViewModels
 {

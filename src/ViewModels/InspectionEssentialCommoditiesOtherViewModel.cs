@@ -100,8 +100,8 @@ namespace OthersModule.ViewModels
                 }
             }
             /// <summary>
-            /// Called from OnNavigatedTo. Until then cmducAttachment is null, and each call
-            /// replaces it with a new command.
+            /// Called from the constructor and from OnNavigatedTo; each call replaces
+            /// cmducAttachment with a new command.
             /// </summary>
             public void InitializeCommands()
             {
@@ -261,6 +261,8 @@ namespace OthersModule.ViewModels
                     // This field is readonly, so it can only be created here.
                     // ConfirmNavigationRequest and NavigationInteractionRequest depend on it.
                     navigationInteractionRequest = new InteractionRequest<Confirmation>();
+                    // Created here as well, so the command exists before the view binds it.
+                    InitializeCommands();
 
 
 

@@ -5,10 +5,8 @@ using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Command;
 using OthersModule.Services;
 using dbEF = Common.SmartePDSService;
-using dbEntity;
 using Common.ServiceAgent.CommonWCFAgent;
 using Microsoft.Practices.Prism.Events;
-using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Common.ServiceAgent.MasterWCFAgent;
@@ -19,9 +17,7 @@ using Common.CustomControls;
 using DevExpress.Xpf.Grid;
 using Microsoft.Practices.Prism.Commands;
 using System.Windows;
-using Common.ReportArguments;
 using System.Windows.Forms;
-using Microsoft.Practices.Prism.ViewModel;
 
 namespace OthersModule.ViewModels.EssentialCommodityViewModel
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Microsoft.Practices.Unity;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Win32;
@@ -10,7 +9,6 @@ using DevExpress.Xpf.Editors;
 using GalaSoft.MvvmLight.Command;
 using Common;
 using Common.SmartePDSService;
-using eMars_PDS.Services;
 using OthersModule.Views.GrievanceViews;
 
 namespace OthersModule.ViewModels.GrievanceViewModel

@@ -13,7 +13,6 @@ using System.Windows;
 
 
 
-using Common.ReportService;
 using System.Resources;
 using Common.ServiceAgent.OtherWCFAgent;
 using Common.SmartePDSService;
@@ -175,7 +174,7 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalRCFAQ, rowRCFAQ);
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalFPSComplaint, rowFPSComplaint);
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalFPSStatus, rowFPSStatus);
-                                    GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalFPSFAQ, rowGlobalFPSFAQ);
+                                    GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalFPSFAQ, rowFPSFAQ);
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalEmpComplaint, rowEmpComplaint);
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalEmpFAQ, rowEmpFAQ);
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalOtherComplaint, rowOtherComplaint);

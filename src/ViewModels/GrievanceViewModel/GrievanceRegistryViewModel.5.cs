@@ -8,13 +8,6 @@ using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 
 using Common;
-using Common.ServiceReferenceRationCard;
-using Common.ServiceReferenceFPSDealer;
-using Common.ServiceReferenceRefData;
-using Common.ServiceReferenceEmployee;
-using Common.ServiceReferenceRationCardMember;
-using Common.ServiceReferenceGrievance;
-using OthersModule.ViewModels.GrievanceViewModel.GrievanceReport;
 using Microsoft.Win32;
 using Common.SmartePDSService;
 #endregion
@@ -239,11 +232,6 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                                     EnablePreview = true;
                                     EnableControl = true;
                                     rowRCFAQ.ApplicantName = objreturndbmlGrvRationCardDetailView.objdbmlGrvRationCardDetailView.FirstOrDefault().ApplicantName;
-                                    // The RationCardNo the user typed is replaced with
-                                    // RationCardId. Running this command again on the same row
-                                    // then looks the card up by that id, not by the original
-                                    // number.
-                                    rowRCFAQ.RationCardNo = Convert.ToString(objreturndbmlGrvRationCardDetailView.objdbmlGrvRationCardDetailView.FirstOrDefault().RationCardId) ;
                                     rowRCFAQ.HOFName = objreturndbmlGrvRationCardDetailView.objdbmlGrvRationCardDetailView.FirstOrDefault().ApplicantName;
                                     rowRCFAQ.FathersName = objreturndbmlGrvRationCardDetailView.objdbmlGrvRationCardDetailView.FirstOrDefault().FatherName;
                                     rowRCFAQ.DOB = objreturndbmlGrvRationCardDetailView.objdbmlGrvRationCardDetailView.FirstOrDefault().DOB;

@@ -111,10 +111,6 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                 // fields unchanged.
                 if (e.NewValue != null)
                 {
-                    // This sets the screen to add mode before the check below runs, so picking a
-                    // member always fills in the contact fields.
-                    IsAdd = true;
-
                     if (IsAdd || IsEdit)
                     {
                         // EditValue holds the member's MemberDetailId as a boxed int, so this cast

@@ -2,22 +2,21 @@ using System;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using System.Windows;
+using System.Windows.Input;
 
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
-using Microsoft.Practices.Prism.Logging;
 
 using OthersModule.Services;
-using OthersModule.Events;
 using Common;
 using Common.SmartePDSService;
-using Common.CompositePresentation;
 using Common.ServiceAgent.MasterWCFAgent;
 using Common.ServiceAgent.OtherWCFAgent;
 using Common.ServiceAgent.CommonWCFAgent;
 using Common.CustomControls;
+using DevExpress.Xpf.Grid;
 
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
@@ -28,14 +27,16 @@ namespace OthersModule.ViewModels.GrievanceViewModel
     public partial class GrievanceRegistryViewModel : VMbase, IConfirmNavigationRequest, INavigationAware
     {
         /// <summary>
-        /// The constructor only creates the navigation confirmation request. Commands and lookups
-        /// are set up in InitializeCommands.
+        /// The constructor creates the navigation confirmation request. Commands and lookups are
+        /// set up in InitializeCommands, here and again on each navigation.
         /// </summary>
         public GrievanceRegistryViewModel(IDataService dataService, IEventAggregator eventAggregator, IRegionManager regionManager)
         {
             try
             {
                 this.navigationInteractionRequest = new InteractionRequest<Confirmation>();
+                // Created here as well, so the commands exist before the view binds them.
+                InitializeCommands();
             }
             catch (Exception ex)
             {
@@ -174,6 +175,110 @@ namespace OthersModule.ViewModels.GrievanceViewModel
 
         private ObservableCollection<dbmlWorkFlowGrievanceLink> _objdbmlGobalWorkFlowGrievanceLinkList = new ObservableCollection<dbmlWorkFlowGrievanceLink>();
 
+        private dbmlGrievanceRegistration _rowdbmlGrievanceRegistration = new dbmlGrievanceRegistration();
+        private DateTime? _dtTicketDate = null;
+        private string _strTicketNo = string.Empty;
+        private int _intTabIndex = 0;
+        private int intBusinessProcessId = 0;
+        private returndbmlGrievanceRegistration objreturndbmlGrievanceRegistration;
+        private ucReportViewerView objucReportViewerView;
+        private OthersModule.ChildWindow.cwGrievanceRegistryView objcwGrievanceRegistryView;
+        private readonly InteractionRequest<Confirmation> navigationInteractionRequest;
+        private bool _confirmNavigation;
+        private RelayCommand<RoutedEventArgs> bp;
+        private ICommand bq;
+
+        #endregion
+
+        #region Properties
+
+        public bool IsChackedrbtnRC { get { return _IsChackedrbtnRC; } set { _IsChackedrbtnRC = value; RaisePropertyChanged("IsChackedrbtnRC"); } }
+        public bool IsChackedrbtnFPS { get { return _IsChackedrbtnFPS; } set { _IsChackedrbtnFPS = value; RaisePropertyChanged("IsChackedrbtnFPS"); } }
+        public bool IsChackedrbtnEmployee { get { return _IsChackedrbtnEmployee; } set { _IsChackedrbtnEmployee = value; RaisePropertyChanged("IsChackedrbtnEmployee"); } }
+        public bool IsChackedrbtnOther { get { return _IsChackedrbtnOther; } set { _IsChackedrbtnOther = value; RaisePropertyChanged("IsChackedrbtnOther"); } }
+        public bool IsChackedrbtnComplaint { get { return _IsChackedrbtnComplaint; } set { _IsChackedrbtnComplaint = value; RaisePropertyChanged("IsChackedrbtnComplaint"); } }
+        public bool IsCheckedStatus { get { return _IsCheckedStatus; } set { _IsCheckedStatus = value; RaisePropertyChanged("IsCheckedStatus"); } }
+        public bool IsCheckedFAQ { get { return _IsCheckedFAQ; } set { _IsCheckedFAQ = value; RaisePropertyChanged("IsCheckedFAQ"); } }
+        public bool IsChackedrbtnExiRC { get { return _IsChackedrbtnExiRC; } set { _IsChackedrbtnExiRC = value; RaisePropertyChanged("IsChackedrbtnExiRC"); } }
+        public bool IsCheckedrbtnFAQNewRC { get { return _IsCheckedrbtnFAQNewRC; } set { _IsCheckedrbtnFAQNewRC = value; RaisePropertyChanged("IsCheckedrbtnFAQNewRC"); } }
+        public bool IsChackedrbtnExiFPS { get { return _IsChackedrbtnExiFPS; } set { _IsChackedrbtnExiFPS = value; RaisePropertyChanged("IsChackedrbtnExiFPS"); } }
+        public bool IsCheckedrbtnFAQNewFPS { get { return _IsCheckedrbtnFAQNewFPS; } set { _IsCheckedrbtnFAQNewFPS = value; RaisePropertyChanged("IsCheckedrbtnFAQNewFPS"); } }
+
+        public bool IsAddEnable { get { return _IsAddEnable; } set { _IsAddEnable = value; RaisePropertyChanged("IsAddEnable"); } }
+        public bool IsEditEnable { get { return _IsEditEnable; } set { _IsEditEnable = value; RaisePropertyChanged("IsEditEnable"); } }
+        public bool IsSearchEnable { get { return _IsSearchEnable; } set { _IsSearchEnable = value; RaisePropertyChanged("IsSearchEnable"); } }
+        public bool IsCloseEnable { get { return _IsCloseEnable; } set { _IsCloseEnable = value; RaisePropertyChanged("IsCloseEnable"); } }
+        public bool IsDeleteEnable { get { return _IsDeleteEnable; } set { _IsDeleteEnable = value; RaisePropertyChanged("IsDeleteEnable"); } }
+        public bool IsSaveEnable { get { return _IsSaveEnable; } set { _IsSaveEnable = value; RaisePropertyChanged("IsSaveEnable"); } }
+        public bool IsCancelEnable { get { return _IsCancelEnable; } set { _IsCancelEnable = value; RaisePropertyChanged("IsCancelEnable"); } }
+        public bool AllowGridEdit { get { return _AllowGridEdit; } set { _AllowGridEdit = value; RaisePropertyChanged("AllowGridEdit"); } }
+        public bool EnableControl { get { return _EnableControl; } set { _EnableControl = value; RaisePropertyChanged("EnableControl"); } }
+        public bool EnableControlSearch { get { return _EnableControlSearch; } set { _EnableControlSearch = value; RaisePropertyChanged("EnableControlSearch"); } }
+        public bool EnableControlrbtn { get { return _EnableControlrbtn; } set { _EnableControlrbtn = value; RaisePropertyChanged("EnableControlrbtn"); } }
+        public bool EnablePreview { get { return _EnablePreview; } set { _EnablePreview = value; RaisePropertyChanged("EnablePreview"); } }
+        public bool isBusy { get { return _isBusy; } set { _isBusy = value; RaisePropertyChanged("isBusy"); } }
+        public bool isBusySearch { get { return _isBusySearch; } set { _isBusySearch = value; RaisePropertyChanged("isBusySearch"); } }
+
+        public Visibility IsvisibleGroupbox { get { return _IsvisibleGroupbox; } set { _IsvisibleGroupbox = value; RaisePropertyChanged("IsvisibleGroupbox"); } }
+        public Visibility IsVisibleTabRCComplaint { get { return _IsVisibleTabRCComplaint; } set { _IsVisibleTabRCComplaint = value; RaisePropertyChanged("IsVisibleTabRCComplaint"); } }
+        public Visibility IsVisibleTabRCStatus { get { return _IsVisibleTabRCStatus; } set { _IsVisibleTabRCStatus = value; RaisePropertyChanged("IsVisibleTabRCStatus"); } }
+        public Visibility IsVisibleTabRCFAQ { get { return _IsVisibleTabRCFAQ; } set { _IsVisibleTabRCFAQ = value; RaisePropertyChanged("IsVisibleTabRCFAQ"); } }
+        public Visibility IsVisibleTabFPSComplaint { get { return _IsVisibleTabFPSComplaint; } set { _IsVisibleTabFPSComplaint = value; RaisePropertyChanged("IsVisibleTabFPSComplaint"); } }
+        public Visibility IsVisibleTabFPSStatus { get { return _IsVisibleTabFPSStatus; } set { _IsVisibleTabFPSStatus = value; RaisePropertyChanged("IsVisibleTabFPSStatus"); } }
+        public Visibility IsVisibleTabFPSFAQ { get { return _IsVisibleTabFPSFAQ; } set { _IsVisibleTabFPSFAQ = value; RaisePropertyChanged("IsVisibleTabFPSFAQ"); } }
+        public Visibility IsVisibleTabEmpComplaint { get { return _IsVisibleTabEmpComplaint; } set { _IsVisibleTabEmpComplaint = value; RaisePropertyChanged("IsVisibleTabEmpComplaint"); } }
+        public Visibility IsVisibleTabEmpFAQ { get { return _IsVisibleTabEmpFAQ; } set { _IsVisibleTabEmpFAQ = value; RaisePropertyChanged("IsVisibleTabEmpFAQ"); } }
+        public Visibility IsVisibleTabOtherComplaint { get { return _IsVisibleTabOtherComplaint; } set { _IsVisibleTabOtherComplaint = value; RaisePropertyChanged("IsVisibleTabOtherComplaint"); } }
+        public Visibility IsVisiblerbtnStatus { get { return _IsVisiblerbtnStatus; } set { _IsVisiblerbtnStatus = value; RaisePropertyChanged("IsVisiblerbtnStatus"); } }
+        public Visibility IsVisiblerbtnFAQ { get { return _IsVisiblerbtnFAQ; } set { _IsVisiblerbtnFAQ = value; RaisePropertyChanged("IsVisiblerbtnFAQ"); } }
+        public Visibility IsVisibleAddress { get { return _IsVisibleAddress; } set { _IsVisibleAddress = value; RaisePropertyChanged("IsVisibleAddress"); } }
+        public Visibility IsVisibleFamilyMembers { get { return _IsVisibleFamilyMembers; } set { _IsVisibleFamilyMembers = value; RaisePropertyChanged("IsVisibleFamilyMembers"); } }
+        public Visibility IsVisibleFAQWithRCCard { get { return _IsVisibleFAQWithRCCard; } set { _IsVisibleFAQWithRCCard = value; RaisePropertyChanged("IsVisibleFAQWithRCCard"); } }
+        public Visibility IsVisibleFAQWithFPS { get { return _IsVisibleFAQWithFPS; } set { _IsVisibleFAQWithFPS = value; RaisePropertyChanged("IsVisibleFAQWithFPS"); } }
+
+        public string ViewTitle { get { return _ViewTitle; } set { _ViewTitle = value; RaisePropertyChanged("ViewTitle"); } }
+        public string ViewTitleSMS { get { return _ViewTitleSMS; } set { _ViewTitleSMS = value; RaisePropertyChanged("ViewTitleSMS"); } }
+        public string strTicketNo { get { return _strTicketNo; } set { _strTicketNo = value; RaisePropertyChanged("strTicketNo"); } }
+        public DateTime? dtTicketDate { get { return _dtTicketDate; } set { _dtTicketDate = value; RaisePropertyChanged("dtTicketDate"); } }
+        public int intTabIndex { get { return _intTabIndex; } set { _intTabIndex = value; RaisePropertyChanged("intTabIndex"); } }
+
+        public dbmlGrievanceRegistration rowdbmlGrievanceRegistration { get { return _rowdbmlGrievanceRegistration; } set { _rowdbmlGrievanceRegistration = value; RaisePropertyChanged("rowdbmlGrievanceRegistration"); } }
+        public dbmlGrievanceRegistration rowRCStatus { get { return _rowRCStatus; } set { _rowRCStatus = value; RaisePropertyChanged("rowRCStatus"); } }
+        public dbmlGrievanceRegistration rowRCFAQ { get { return _rowRCFAQ; } set { _rowRCFAQ = value; RaisePropertyChanged("rowRCFAQ"); } }
+        public dbmlGrievanceRegistration rowFPSComplaint { get { return _rowFPSComplaint; } set { _rowFPSComplaint = value; RaisePropertyChanged("rowFPSComplaint"); } }
+        public dbmlGrievanceRegistration rowFPSStatus { get { return _rowFPSStatus; } set { _rowFPSStatus = value; RaisePropertyChanged("rowFPSStatus"); } }
+        public dbmlGrievanceRegistration rowFPSFAQ { get { return _rowFPSFAQ; } set { _rowFPSFAQ = value; RaisePropertyChanged("rowFPSFAQ"); } }
+        public dbmlGrievanceRegistration rowEmpComplaint { get { return _rowEmpComplaint; } set { _rowEmpComplaint = value; RaisePropertyChanged("rowEmpComplaint"); } }
+        public dbmlGrievanceRegistration rowEmpFAQ { get { return _rowEmpFAQ; } set { _rowEmpFAQ = value; RaisePropertyChanged("rowEmpFAQ"); } }
+        public dbmlGrievanceRegistration rowOtherComplaint { get { return _rowOtherComplaint; } set { _rowOtherComplaint = value; RaisePropertyChanged("rowOtherComplaint"); } }
+        public dbmlGrievanceRegistration rowGlobaldbmlGrievanceRegistration { get { return _rowGlobaldbmlGrievanceRegistration; } set { _rowGlobaldbmlGrievanceRegistration = value; RaisePropertyChanged("rowGlobaldbmlGrievanceRegistration"); } }
+        public dbmlGrievanceRegistration rowGlobalRCStatus { get { return _rowGlobalRCStatus; } set { _rowGlobalRCStatus = value; RaisePropertyChanged("rowGlobalRCStatus"); } }
+        public dbmlGrievanceRegistration rowGlobalRCFAQ { get { return _rowGlobalRCFAQ; } set { _rowGlobalRCFAQ = value; RaisePropertyChanged("rowGlobalRCFAQ"); } }
+        public dbmlGrievanceRegistration rowGlobalFPSComplaint { get { return _rowGlobalFPSComplaint; } set { _rowGlobalFPSComplaint = value; RaisePropertyChanged("rowGlobalFPSComplaint"); } }
+        public dbmlGrievanceRegistration rowGlobalFPSStatus { get { return _rowGlobalFPSStatus; } set { _rowGlobalFPSStatus = value; RaisePropertyChanged("rowGlobalFPSStatus"); } }
+        public dbmlGrievanceRegistration rowGlobalFPSFAQ { get { return _rowGlobalFPSFAQ; } set { _rowGlobalFPSFAQ = value; RaisePropertyChanged("rowGlobalFPSFAQ"); } }
+        public dbmlGrievanceRegistration rowGlobalEmpComplaint { get { return _rowGlobalEmpComplaint; } set { _rowGlobalEmpComplaint = value; RaisePropertyChanged("rowGlobalEmpComplaint"); } }
+        public dbmlGrievanceRegistration rowGlobalEmpFAQ { get { return _rowGlobalEmpFAQ; } set { _rowGlobalEmpFAQ = value; RaisePropertyChanged("rowGlobalEmpFAQ"); } }
+        public dbmlGrievanceRegistration rowGlobalOtherComplaint { get { return _rowGlobalOtherComplaint; } set { _rowGlobalOtherComplaint = value; RaisePropertyChanged("rowGlobalOtherComplaint"); } }
+
+        public ObservableCollection<dbmlFAQGrievanceView> objdbmlFAQRCGrievanceViewList { get { return _objdbmlFAQRCGrievanceViewList; } set { _objdbmlFAQRCGrievanceViewList = value; RaisePropertyChanged("objdbmlFAQRCGrievanceViewList"); } }
+        public ObservableCollection<dbmlFAQGrievanceView> objdbmlFAQFPSGrievanceViewList { get { return _objdbmlFAQFPSGrievanceViewList; } set { _objdbmlFAQFPSGrievanceViewList = value; RaisePropertyChanged("objdbmlFAQFPSGrievanceViewList"); } }
+        public ObservableCollection<dbmlFAQGrievanceView> objdbmlFAQEmpGrievanceViewList { get { return _objdbmlFAQEmpGrievanceViewList; } set { _objdbmlFAQEmpGrievanceViewList = value; RaisePropertyChanged("objdbmlFAQEmpGrievanceViewList"); } }
+        public ObservableCollection<dbmlFAQGrievanceLink> objdbmlFAQGrievanceLinkList { get { return _objdbmlFAQGrievanceLinkList; } set { _objdbmlFAQGrievanceLinkList = value; RaisePropertyChanged("objdbmlFAQGrievanceLinkList"); } }
+        public ObservableCollection<dbmlWorkFlowGrievanceLink> objdbmlWorkFlowGrievanceLinkList { get { return _objdbmlWorkFlowGrievanceLinkList; } set { _objdbmlWorkFlowGrievanceLinkList = value; RaisePropertyChanged("objdbmlWorkFlowGrievanceLinkList"); } }
+        public ObservableCollection<dbmlGrvRationCardStatusView> objdbmlGrvRationCardStatusViewList { get { return _objdbmlGrvRationCardStatusViewList; } set { _objdbmlGrvRationCardStatusViewList = value; RaisePropertyChanged("objdbmlGrvRationCardStatusViewList"); } }
+        public ObservableCollection<dbmlGrvFPSStatusView> objdbmlGrvFPSStatusViewList { get { return _objdbmlGrvFPSStatusViewList; } set { _objdbmlGrvFPSStatusViewList = value; RaisePropertyChanged("objdbmlGrvFPSStatusViewList"); } }
+        public ObservableCollection<dbmlProperties> objdbmlRaisedPropertiesList { get { return _objdbmlRaisedPropertiesList; } set { _objdbmlRaisedPropertiesList = value; RaisePropertyChanged("objdbmlRaisedPropertiesList"); } }
+        public ObservableCollection<dbmlProperties> objdbmlGrvStatusPropertiesList { get { return _objdbmlGrvStatusPropertiesList; } set { _objdbmlGrvStatusPropertiesList = value; RaisePropertyChanged("objdbmlGrvStatusPropertiesList"); } }
+        public ObservableCollection<dbmlOffice> objdbmlOfficeGetAllList { get { return _objdbmlOfficeGetAllList; } set { _objdbmlOfficeGetAllList = value; RaisePropertyChanged("objdbmlOfficeGetAllList"); } }
+        public ObservableCollection<dbmlGrievance> objdbmlGrievanceList { get { return _objdbmlGrievanceList; } set { _objdbmlGrievanceList = value; RaisePropertyChanged("objdbmlGrievanceList"); } }
+        public ObservableCollection<dbmlGrvRationCardMemberDetailView> objdbmlGrvRationCardMemberDetailViewList { get { return _objdbmlGrvRationCardMemberDetailViewList; } set { _objdbmlGrvRationCardMemberDetailViewList = value; RaisePropertyChanged("objdbmlGrvRationCardMemberDetailViewList"); } }
+        public ObservableCollection<dbmlGrievanceAlertView> objdbmlSearchList { get { return _objdbmlSearchList; } set { _objdbmlSearchList = value; RaisePropertyChanged("objdbmlSearchList"); } }
+
+        public RelayCommand<RoutedEventArgs> cmdGDLoadSearch { get; private set; }
+        public RelayCommand<RoutedEventArgs> cmdReportViewerLoad { get; private set; }
+        public ICommand cmdMouseDoubleClickSearch { get; private set; }
+
         #endregion
 
         /// <summary>
@@ -291,11 +396,10 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                 {
                     if (rowRCStatus != null)
                     {
-                        // For a status request the acknowledgment number is the required key, but
-                        // the message text asks for the ration card number.
+                        // For a status request the acknowledgment number is the required key.
                         if (rowRCStatus.AcknowledgmentNo == null)
                         {
-                            vldMsg += "Enter ration card no.\n";
+                            vldMsg += "Enter acknowledgment no.\n";
                         }
 
                         if (rowRCStatus.FamilyMemberId == null || rowRCStatus.FamilyMemberId == 0)
@@ -342,12 +446,11 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                         {
                             if (rowRCFAQ.OtherAddress == null)
                             {
-                                vldMsg += "Enter name \n";
+                                vldMsg += "Enter address \n";
                             }
                         }
 
-                        // The name check runs for both FAQ sub-options, so the new-card path can
-                        // add "Enter name" twice in the same message.
+                        // The name check runs for both FAQ sub-options.
                         if (rowRCFAQ.HOFName == null)
                         {
                             vldMsg += "Enter name \n";
@@ -394,13 +497,11 @@ namespace OthersModule.ViewModels.GrievanceViewModel
 
                 else if (IsChackedrbtnFPS && IsCheckedStatus)
                 {
-                    // This tests rowRCStatus for null but then reads rowFPSStatus. The guard
-                    // therefore does not protect the fields being read.
-                    if (rowRCStatus != null)
+                    if (rowFPSStatus != null)
                     {
                         if (rowFPSStatus.AcknowledgmentNo == null)
                         {
-                            vldMsg += "Enter ration card no.\n";
+                            vldMsg += "Enter acknowledgment no.\n";
                         }
                         if (rowFPSStatus.FPSOwnerName == null)
                         {
@@ -487,8 +588,7 @@ namespace OthersModule.ViewModels.GrievanceViewModel
 
                 else if (IsChackedrbtnEmployee && IsCheckedFAQ)
                 {
-                    // Employee FAQ checks the code and address on rowEmpFAQ, but checks the e-mail
-                    // and mobile on rowEmpComplaint.
+                    // Employee FAQ checks the code, address, e-mail and mobile on rowEmpFAQ.
                     if (rowEmpFAQ != null)
                     {
                         if (rowEmpFAQ.EmployeeCode == null)
@@ -501,11 +601,11 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                             vldMsg += "Enter Address \n";
                         }
 
-                        if (rowEmpComplaint.GrievatorEmailId == null || rowEmpComplaint.GrievatorEmailId == string.Empty)
+                        if (rowEmpFAQ.GrievatorEmailId == null || rowEmpFAQ.GrievatorEmailId == string.Empty)
                         {
                             vldMsg += "Enter e-mailid\n";
                         }
-                        if (rowEmpComplaint.GrievatorMobileNo == null || rowEmpComplaint.GrievatorMobileNo == string.Empty)
+                        if (rowEmpFAQ.GrievatorMobileNo == null || rowEmpFAQ.GrievatorMobileNo == string.Empty)
                         {
                             vldMsg += "Enter mobile no.\n";
                         }
@@ -517,11 +617,9 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                 {
                     if (rowOtherComplaint != null)
                     {
-                        // A missing name and a missing address produce the same message text, so
-                        // the user may see "Enter Address" twice.
                         if (rowOtherComplaint.OtherName == null)
                         {
-                            vldMsg += "Enter Address \n";
+                            vldMsg += "Enter name \n";
                         }
                         if (rowOtherComplaint.OtherAddress == null)
                         {
@@ -664,6 +762,79 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                 }
             }
         }
+
+        #region Search Window
+
+        private void ShowSearchWindow(bool blnShow)
+        {
+            try
+            {
+                if (blnShow)
+                {
+                    objcwGrievanceRegistryView.ShowHandlerDialog();
+                }
+                else
+                {
+                    objcwGrievanceRegistryView.HideHandlerDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandleClass.MessageBoxExceptionHandle
+                    (Assembly.GetExecutingAssembly().GetName().Name,
+                     MethodBase.GetCurrentMethod().ReflectedType.Name.ToString(),
+                     MethodBase.GetCurrentMethod().Name, ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Keeps the search child window from its first Loaded event; ShowSearchWindow and the
+        /// double-click handler use it.
+        /// </summary>
+        private void oncmdGDLoadSearch(RoutedEventArgs obj)
+        {
+            if (obj != null && objcwGrievanceRegistryView == null)
+            {
+                objcwGrievanceRegistryView = (OthersModule.ChildWindow.cwGrievanceRegistryView)obj.OriginalSource;
+            }
+        }
+
+        /// <summary>
+        /// Acts only on the search window's grid "grdGrvSearch" with a focused data row. The
+        /// ticket is fetched again by its RegistrationId, and
+        /// GrievanceRegistrationGetByRegistrationIdCompleted fills the screen with it.
+        /// </summary>
+        private void oncmdMouseDoubleClickSearch(object obj)
+        {
+            try
+            {
+                if (obj != null && obj.GetType().Name == "GridControl")
+                {
+                    GridControl DataGrid = obj as GridControl;
+                    if (DataGrid.Name == "grdGrvSearch" && DataGrid.View.FocusedRowHandle >= 0 && DataGrid.GetFocusedRowCellValue("RegistrationId") != null)
+                    {
+                        dbmlGrievanceAlertView rowSearch = (dbmlGrievanceAlertView)objcwGrievanceRegistryView.grdGrvSearch.GetFocusedRow();
+                        if (rowSearch != null)
+                        {
+                            isBusy = true;
+                            AgentOther.GrievanceRegistrationGetByRegistrationId(rowSearch.RegistrationId, GrievanceRegistrationGetByRegistrationIdCompleted);
+                        }
+                    }
+                }
+                ShowSearchWindow(false);
+            }
+            catch (Exception ex)
+            {
+                ShowSearchWindow(false);
+                isBusy = false;
+                ExceptionHandleClass.MessageBoxExceptionHandle
+                    (Assembly.GetExecutingAssembly().GetName().Name,
+                     MethodBase.GetCurrentMethod().ReflectedType.Name.ToString(),
+                     MethodBase.GetCurrentMethod().Name, ex.Message.ToString());
+            }
+        }
+
+        #endregion
 
 
     }

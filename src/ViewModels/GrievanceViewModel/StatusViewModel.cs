@@ -6,7 +6,6 @@ using System.Reflection;
 using OthersModule.Services;
 
 using Common;
-using Common.ViewModel;
 using Common.SmartePDSService;
 using Common.ServiceAgent;
 using Common.CustomControls;
@@ -71,6 +70,8 @@ namespace OthersModule.ViewModels.GrievanceViewModel
             {
                 //Initialize NavigationInteractionRequest
                 this.navigationInteractionRequest = new InteractionRequest<Confirmation>();
+                // Created here as well, so the commands exist before the view binds them.
+                InitializeCommands();
             }
             catch (Exception ex )
             {
@@ -213,8 +214,8 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                 // Raised after the title is set so that bindings on CurrentItem see the item just
                 // chosen.
                 RaisePropertyChanged("CurrentItem");
-                // Commands are created here, not in the constructor. They stay null until the
-                // first navigation that carries an id, and each such navigation replaces them.
+                // Commands are created in the constructor, and each navigation that carries an id
+                // replaces them.
                 InitializeCommands();
             }
         }   

@@ -10,9 +10,6 @@ using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using Common;
-using Common.ViewModels;
-using Common.Model;
-using Common.ModelExtension;
 using Common.ServiceAgent.OtherWCFAgent;
 using Common.ServiceAgent.MasterWCFAgent;
 using Common.SmartePDSService;
@@ -25,15 +22,9 @@ using System.Windows.Controls.Primitives;
 using DevExpress.Xpf; 
 using GalaSoft.MvvmLight.Command;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using DevExpress.Xpf.Editors.Helpers;
-using DevExpress.Xpf.Grid.Printing;
-using DevExpress.Printing;
-using DevExpress.Xpf.Printing;
-using DevExpress.Xpf.NavBar;
  
 namespace OthersModule.ViewModels.SLAViewModel
 {
@@ -784,7 +775,8 @@ namespace OthersModule.ViewModels.SLAViewModel
                                     isBusy = false;
                                     // Both mode flags are cleared, so a later cancel does nothing.
                                     // The saved values stay in the form with EnableControl false
-                                    // and with edit and delete enabled.
+                                    // and with edit and delete enabled, which act on the new key.
+                                    rowdbmlSLRequierment.SLReqId = ret.objPKTable.PKTableId;
                                     IsAddOperation = IsEditOperation = false;
                                     commonStatic.MessageBoxInformation("Data Saved Successfully!");
                                      EnableControl =  false;

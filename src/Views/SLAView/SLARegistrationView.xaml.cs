@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.Messaging;
 using OthersModule.ChildWindow;
 using OthersModule.ViewModels.SLAViewModel;
 
@@ -18,6 +19,9 @@ namespace OthersModule.Views.SLAView
             // The child window is given MainGrid as its parent, which it overlays across both
             // rows.
             this.cwSLARegistrationView.SetParent(this.MainGrid);
+            // The view model sends the name of the element to focus when a record is added or
+            // edited.
+            Messenger.Default.Register<string>(this, "SLARegistrationView", new System.Action<string>(SetFocus));
         }
 
         /// <summary>
@@ -34,6 +38,18 @@ namespace OthersModule.Views.SLAView
                 // such as a text box adding a new line.
                 e.Handled = true;
                 focusedElement.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+            }
+        }
+
+        /// <summary>
+        /// Moves the focus to the element the message names.
+        /// </summary>
+        private void SetFocus(string strElementName)
+        {
+            UIElement objElement = this.FindName(strElementName) as UIElement;
+            if (objElement != null)
+            {
+                objElement.Focus();
             }
         }
     }

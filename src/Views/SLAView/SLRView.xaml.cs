@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.Messaging;
 using OthersModule.ChildWindow;
 using OthersModule.ViewModels.SLAViewModel;
 
@@ -17,6 +18,9 @@ namespace OthersModule.Views.SLAView
             this.DataContext = objModel;
             // The child window gets MainGrid as its parent and spans both rows.
             this.cwSLRView.SetParent(this.MainGrid);
+            // The view model sends the name of the element to focus when a record is added or
+            // edited.
+            Messenger.Default.Register<string>(this, "SLRView", new System.Action<string>(SetFocus));
         }
 
         /// <summary>      
@@ -32,6 +36,18 @@ namespace OthersModule.Views.SLAView
                 // Handling Enter here stops the focused control from also reacting to the key.
                 e.Handled = true;
                 focusedElement.MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+            }
+        }
+
+        /// <summary>
+        /// Moves the focus to the element the message names.
+        /// </summary>
+        private void SetFocus(string strElementName)
+        {
+            UIElement objElement = this.FindName(strElementName) as UIElement;
+            if (objElement != null)
+            {
+                objElement.Focus();
             }
         }
     }

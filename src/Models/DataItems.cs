@@ -1,0 +1,9 @@
+namespace OthersModule.Models
+{
+    /// <summary>
+    /// The model that IDataService.GetModel returns.
+    /// </summary>
+    public class DataItems
+    {
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for DevExpress's TableView: only the member this module calls (the grid's focused row index).
+using System.Windows.Data;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class TableView
+    {
+        #region Fields
+        private readonly GridControl grid;
+        #endregion
+
+        #region Constructor
+        internal TableView(GridControl grid)
+        {
+            this.grid = grid;
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// The index of the focused (selected) data row; negative when none is focused.
+        /// </summary>
+        public int FocusedRowHandle
+        {
+            get
+            {
+                if (grid.SelectedItem == CollectionView.NewItemPlaceholder)
+                    return -1;
+                return grid.SelectedIndex;
+            }
+        }
+        #endregion
+    }
+}
