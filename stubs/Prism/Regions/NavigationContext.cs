@@ -13,8 +13,6 @@ namespace Microsoft.Practices.Prism.Regions
         #region Constructor
         public NavigationContext(Uri uri)
         {
-            if (uri == null)
-                throw new ArgumentNullException("uri");
             this.uri = uri;
 
             // Works on relative uris too ("ViewName?BusinessProcessId=5"), which have no Uri.Query.

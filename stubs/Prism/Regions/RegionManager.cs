@@ -21,22 +21,12 @@ namespace Microsoft.Practices.Prism.Regions
         #region IRegionManager Members
         public void RegisterRegion(string regionName, ContentControl regionTarget)
         {
-            if (String.IsNullOrEmpty(regionName))
-                throw new ArgumentNullException("regionName");
-            if (regionTarget == null)
-                throw new ArgumentNullException("regionTarget");
-
             regions[regionName] = regionTarget;
             createdViews[regionName] = new Dictionary<string, List<FrameworkElement>>();
         }
 
         public void RegisterViewFactory(string viewName, Func<object> viewFactory)
         {
-            if (String.IsNullOrEmpty(viewName))
-                throw new ArgumentNullException("viewName");
-            if (viewFactory == null)
-                throw new ArgumentNullException("viewFactory");
-
             viewFactories[viewName] = viewFactory;
         }
 
@@ -46,13 +36,10 @@ namespace Microsoft.Practices.Prism.Regions
         /// </summary>
         public void RequestNavigate(string regionName, string source)
         {
-            if (String.IsNullOrEmpty(source))
-                throw new ArgumentNullException("source");
-
             NavigationContext context = new NavigationContext(new Uri(source, UriKind.Relative));
 
             ContentControl region;
-            if (regionName == null || !regions.TryGetValue(regionName, out region))
+            if (!regions.TryGetValue(regionName, out region))
                 throw new InvalidOperationException("Region '" + regionName + "' is not registered with the RegionManager.");
 
             string viewName = GetViewName(source);
@@ -109,11 +96,7 @@ namespace Microsoft.Practices.Prism.Regions
 
             if (target == null)
             {
-                object created = viewFactories[viewName]();
-                target = created as FrameworkElement;
-                if (target == null)
-                    throw new InvalidOperationException("The factory for view '" + viewName + "' returned "
-                        + (created == null ? "null" : created.GetType().FullName) + ", not a FrameworkElement.");
+                target = (FrameworkElement)viewFactories[viewName]();
                 views.Add(target);
             }
 

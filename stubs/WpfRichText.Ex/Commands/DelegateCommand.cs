@@ -16,8 +16,6 @@ namespace WpfRichText.Ex.Commands
         #region Constructor
         public DelegateCommand(Action<T> executeMethod)
         {
-            if (executeMethod == null)
-                throw new ArgumentNullException("executeMethod");
             this.executeMethod = executeMethod;
         }
         #endregion
