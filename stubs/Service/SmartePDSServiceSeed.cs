@@ -1,15 +1,7 @@
 // Stand-in for the tables of the remote SmartePDS service: the rows its lookups find. Ids agree
 // with Common (CommonEnum, enumPropertiesType, CommonHardCodeFunctions), which this project cannot
 // reference (Common references it), so each is written out with the name it has there.
-//
-// Keys to type on the screens (each with one that finds nothing):
-//   SLA, FPS shop no.:          1201, 1202, 1203            (miss: 1299)
-//   SLA, GR center login id:    GR101                       (miss: GR999)
-//   SLA, CSC / employee login:  CSC201, EMP301              (miss: EMP999)
-//   SLA and grievance, RC no.:  RC1001, RC1002, RC1003      (miss: RC9999)
-//   Grievance, RC ack no.:      9001, 9002                  (miss: 9999)
-//   Grievance, FPS ack no.:     8001, 8002                  (miss: 8999)
-//   Grievance, employee code:   E1001, E1002                (miss: E9999)
+// The keys to type on the screens are listed in README.md.
 using System;
 using System.Collections.Generic;
 

@@ -439,8 +439,7 @@ namespace Common.SmartePDSService
                         TicketNo = objRow.TicketNo,
                         TicketDate = objRow.TicketDate,
                         ApplicantName = objRow.ApplicantName,
-                        GrievatorMobileNo = objRow.GrievatorMobileNo,
-                        OfficeId = objRow.OfficeId
+                        GrievatorMobileNo = objRow.GrievatorMobileNo
                     });
                 }
                 return Reply(objReturn);

@@ -463,14 +463,12 @@ namespace Common.SmartePDSService
         private DateTime _TicketDate;
         private string _ApplicantName;
         private string _GrievatorMobileNo;
-        private int _OfficeId;
 
         public int RegistrationId { get { return _RegistrationId; } set { _RegistrationId = value; RaisePropertyChanged("RegistrationId"); } }
         public string TicketNo { get { return _TicketNo; } set { _TicketNo = value; RaisePropertyChanged("TicketNo"); } }
         public DateTime TicketDate { get { return _TicketDate; } set { _TicketDate = value; RaisePropertyChanged("TicketDate"); } }
         public string ApplicantName { get { return _ApplicantName; } set { _ApplicantName = value; RaisePropertyChanged("ApplicantName"); } }
         public string GrievatorMobileNo { get { return _GrievatorMobileNo; } set { _GrievatorMobileNo = value; RaisePropertyChanged("GrievatorMobileNo"); } }
-        public int OfficeId { get { return _OfficeId; } set { _OfficeId = value; RaisePropertyChanged("OfficeId"); } }
     }
 
     #endregion

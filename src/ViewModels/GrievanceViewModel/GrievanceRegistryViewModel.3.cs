@@ -52,7 +52,6 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                     {
                         intreferenceId = (int)objreturndbmlGrievanceRegistration.objdbmlGrievanceRegistration.FirstOrDefault().ReferenceId;
                     }
-                    dtTicketDate = objreturndbmlGrievanceRegistration.objdbmlGrievanceRegistration.FirstOrDefault().TicketDate;
                     strTicketNo = objreturndbmlGrievanceRegistration.objdbmlGrievanceRegistration.FirstOrDefault().TicketNo;
 
                     // The branches are checked in order and only the first match runs. The "other"
@@ -268,6 +267,9 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                         GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowOtherComplaint, rowGlobalOtherComplaint);
                     }
 
+                    // The ticket date is set after the radios: each check runs AddSetting, which
+                    // resets the date to today.
+                    dtTicketDate = objreturndbmlGrievanceRegistration.objdbmlGrievanceRegistration.FirstOrDefault().TicketDate;
                     // The raiser and type radio buttons are locked again once the right view is
                     // selected. They are turned on above so the checks can switch the view.
                     EnableControlrbtn = false;

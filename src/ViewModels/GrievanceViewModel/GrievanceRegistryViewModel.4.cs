@@ -104,9 +104,10 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                                         EnableControl = false;
                                         EnableControlSearch = false;
                                         EnableControlrbtn = false;
-                                        // A fresh empty row replaces the deleted one, so the bound
-                                        // controls no longer show its values.
-                                        rowdbmlGrievanceRegistration = new dbmlGrievanceRegistration();
+                                        // Every form row, FAQ and status list and the ticket number
+                                        // are cleared, so no tab shows the deleted ticket.
+                                        ClearAll();
+                                        strTicketNo = null;
 
                                         IsAdd = false;
                                         AllowGridEdit = false;
@@ -162,12 +163,9 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                                     EnableControlrbtn = false;
                                     EnablePreview = true;
                                     AllowGridEdit = false;
-                                    // Copies the snapshot back into the live row before TicketDate
-                                    // and TicketNo are read from it, so they show the restored
-                                    // values, not the edited ones.
+                                    // Copies the snapshot back into the live row. The ticket number
+                                    // and date stay as shown, since Edit never changes them.
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobaldbmlGrievanceRegistration, rowdbmlGrievanceRegistration);
-                                    dtTicketDate = rowdbmlGrievanceRegistration.TicketDate;
-                                    strTicketNo = rowdbmlGrievanceRegistration.TicketNo;
                                     // Each section row is restored from its own snapshot, so edits
                                     // made in any tab are undone together.
                                     GeneralColl<dbmlGrievanceRegistration>.CopyObject(rowGlobalRCStatus, rowRCStatus);

@@ -2,7 +2,6 @@
 // Views must use this class itself: the view models test GetType().Name == "GridControl".
 using System.ComponentModel;
 using System.Windows.Controls;
-using System.Windows.Data;
 
 namespace DevExpress.Xpf.Grid
 {
@@ -16,6 +15,9 @@ namespace DevExpress.Xpf.Grid
         public GridControl()
         {
             view = new TableView(this);
+            // A DevExpress grid offers no new-row placeholder and no Delete key by default.
+            CanUserAddRows = false;
+            CanUserDeleteRows = false;
         }
         #endregion
 
@@ -32,10 +34,7 @@ namespace DevExpress.Xpf.Grid
         /// </summary>
         public object GetFocusedRow()
         {
-            object item = SelectedItem;
-            if (item == CollectionView.NewItemPlaceholder)
-                return null;
-            return item;
+            return SelectedItem;
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress's TableView: only the member this module calls (the grid's focused row index).
-using System.Windows.Data;
 
 namespace DevExpress.Xpf.Grid
 {
@@ -22,12 +21,7 @@ namespace DevExpress.Xpf.Grid
         /// </summary>
         public int FocusedRowHandle
         {
-            get
-            {
-                if (grid.SelectedItem == CollectionView.NewItemPlaceholder)
-                    return -1;
-                return grid.SelectedIndex;
-            }
+            get { return grid.SelectedIndex; }
         }
         #endregion
     }

@@ -1,4 +1,4 @@
-// Stand-in for Prism's NavigationContext: the target uri of a navigation and its query parameters.
+// Stand-in for Prism's NavigationContext: the query parameters of a navigation's target.
 using System;
 
 namespace Microsoft.Practices.Prism.Regions
@@ -6,31 +6,19 @@ namespace Microsoft.Practices.Prism.Regions
     public class NavigationContext
     {
         #region Fields
-        private readonly Uri uri;
         private readonly UriQuery parameters;
         #endregion
 
         #region Constructor
-        public NavigationContext(Uri uri)
+        public NavigationContext(string source)
         {
-            this.uri = uri;
-
-            // Works on relative uris too ("ViewName?BusinessProcessId=5"), which have no Uri.Query.
-            string text = uri.OriginalString;
-            int hash = text.IndexOf('#');
-            if (hash >= 0)
-                text = text.Substring(0, hash);
-            int question = text.IndexOf('?');
-            this.parameters = new UriQuery(question < 0 ? String.Empty : text.Substring(question + 1));
+            // source is "ViewName?BusinessProcessId=5".
+            int question = source.IndexOf('?');
+            this.parameters = new UriQuery(question < 0 ? String.Empty : source.Substring(question + 1));
         }
         #endregion
 
         #region Properties
-        public Uri Uri
-        {
-            get { return uri; }
-        }
-
         public UriQuery Parameters
         {
             get { return parameters; }

@@ -36,7 +36,7 @@ namespace Microsoft.Practices.Prism.Regions
         /// </summary>
         public void RequestNavigate(string regionName, string source)
         {
-            NavigationContext context = new NavigationContext(new Uri(source, UriKind.Relative));
+            NavigationContext context = new NavigationContext(source);
 
             ContentControl region;
             if (!regions.TryGetValue(regionName, out region))

@@ -1,12 +1,11 @@
 // Stand-in for Prism's UriQuery: the parsed query of a navigation uri, read by key.
 using System;
 using System.Collections.Generic;
-using System.Net;
 
 namespace Microsoft.Practices.Prism.Regions
 {
     /// <summary>
-    /// The name/value pairs of a query string such as "a=1&amp;b=2", with keys and values URL-decoded.
+    /// The name/value pairs of a query string such as "a=1&amp;b=2".
     /// </summary>
     public class UriQuery
     {
@@ -17,21 +16,10 @@ namespace Microsoft.Practices.Prism.Regions
         #region Constructor
         public UriQuery(string query)
         {
-            if (String.IsNullOrEmpty(query))
-                return;
-
-            if (query.StartsWith("?", StringComparison.Ordinal))
-                query = query.Substring(1);
-
             foreach (string pair in query.Split(new char[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int equals = pair.IndexOf('=');
-                string key = WebUtility.UrlDecode(equals < 0 ? pair : pair.Substring(0, equals));
-                string value = equals < 0 ? String.Empty : WebUtility.UrlDecode(pair.Substring(equals + 1));
-
-                // The first occurrence of a key wins.
-                if (!entries.ContainsKey(key))
-                    entries.Add(key, value);
+                entries[equals < 0 ? pair : pair.Substring(0, equals)] = equals < 0 ? String.Empty : pair.Substring(equals + 1);
             }
         }
         #endregion
@@ -45,7 +33,7 @@ namespace Microsoft.Practices.Prism.Regions
             get
             {
                 string value;
-                if (key != null && entries.TryGetValue(key, out value))
+                if (entries.TryGetValue(key, out value))
                     return value;
                 return null;
             }
