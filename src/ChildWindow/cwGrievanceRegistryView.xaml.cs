@@ -1,45 +1,13 @@
-using System.Windows;
-using System.Windows.Controls;
-
 namespace OthersModule.ChildWindow
 {
     /// <summary>
     /// Interaction logic for cwGrievanceRegistryView.xaml
     /// </summary>
-    public partial class cwGrievanceRegistryView : UserControl
+    public partial class cwGrievanceRegistryView : SearchWindowBase
     {
-        private Grid objParent;
-
         public cwGrievanceRegistryView()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// Keeps the view's main grid and spans this window over all of its rows.
-        /// </summary>
-        public void SetParent(Grid parent)
-        {
-            objParent = parent;
-            if (objParent != null && objParent.RowDefinitions.Count > 1)
-            {
-                Grid.SetRowSpan(this, objParent.RowDefinitions.Count);
-            }
-        }
-
-        public void ShowHandlerDialog()
-        {
-            this.Visibility = Visibility.Visible;
-        }
-
-        public void HideHandlerDialog()
-        {
-            this.Visibility = Visibility.Collapsed;
-        }
-
-        private void btnClose_Click(object sender, RoutedEventArgs e)
-        {
-            HideHandlerDialog();
         }
     }
 }
