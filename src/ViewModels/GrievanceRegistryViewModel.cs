@@ -249,22 +249,25 @@ namespace OthersModule.ViewModels
                     // A value that is not an integer leaves iBusinessProcessId at 0.
                     int.TryParse(id, out iBusinessProcessId);
                     intBusinessProcessId = iBusinessProcessId;
-                    CurrentItem = commonStatic.dbmlBusinessProcessList.Where(item => item.BusinessProcessId == Convert.ToInt32(id)).FirstOrDefault();
+                    CurrentItem = commonStatic.dbmlBusinessProcessList.Where(item => item.BusinessProcessId == iBusinessProcessId).FirstOrDefault();
 
-                    // When both titles are present, ViewTitle joins them. For example, Hindi "A"
-                    // and English "B" give "A / B".
-                    if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                    if (CurrentItem != null)
                     {
-                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
-                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
-                    }
-                    else
-                    {
-                        // Otherwise the first non-empty of the Hindi title or the English title is
-                        // used, falling back to BusinessProcessName. ViewTitleSMS always takes the
-                        // English title, even when it is empty.
-                        ViewTitle = !string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) ? Convert.ToString(CurrentItem.ViewTitleHindi) : !string.IsNullOrEmpty(CurrentItem.ViewTitle) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName;
-                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                        // When both titles are present, ViewTitle joins them. For example, Hindi "A"
+                        // and English "B" give "A / B".
+                        if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                        {
+                            ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
+                            ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                        }
+                        else
+                        {
+                            // Otherwise the first non-empty of the Hindi title or the English title is
+                            // used, falling back to BusinessProcessName. ViewTitleSMS always takes the
+                            // English title, even when it is empty.
+                            ViewTitle = !string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) ? Convert.ToString(CurrentItem.ViewTitleHindi) : !string.IsNullOrEmpty(CurrentItem.ViewTitle) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName;
+                            ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                        }
                     }
                     RaisePropertyChanged("CurrentItem");
                     // Runs on every navigation that carries an id, so commands are rebuilt each

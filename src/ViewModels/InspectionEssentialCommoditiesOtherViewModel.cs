@@ -348,20 +348,23 @@ namespace OthersModule.ViewModels
                     intBusinessProcessId = iBusinessProcessId;
                     // Takes the first process in commonStatic.dbmlBusinessProcessList whose id
                     // matches, or null if there is none.
-                    CurrentItem = commonStatic.dbmlBusinessProcessList.Where(item => item.BusinessProcessId == Convert.ToInt32(id)).FirstOrDefault();
+                    CurrentItem = commonStatic.dbmlBusinessProcessList.Where(item => item.BusinessProcessId == iBusinessProcessId).FirstOrDefault();
 
-                    // Both titles present gives "Hindi / English".
-                    if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                    if (CurrentItem != null)
                     {
-                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
-                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
-                    }
-                    else
-                    {
-                        // Otherwise the first non-empty of the Hindi title or the English title is
-                        // used, falling back to BusinessProcessName.
-                        ViewTitle = !string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) ? Convert.ToString(CurrentItem.ViewTitleHindi) : !string.IsNullOrEmpty(CurrentItem.ViewTitle) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName;
-                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                        // Both titles present gives "Hindi / English".
+                        if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                        {
+                            ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
+                            ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                        }
+                        else
+                        {
+                            // Otherwise the first non-empty of the Hindi title or the English title is
+                            // used, falling back to BusinessProcessName.
+                            ViewTitle = !string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) ? Convert.ToString(CurrentItem.ViewTitleHindi) : !string.IsNullOrEmpty(CurrentItem.ViewTitle) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName;
+                            ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                        }
                     }
                     RaisePropertyChanged("CurrentItem");
                     InitializeCommands();

@@ -185,8 +185,8 @@ namespace Common.SmartePDSService
         /// </summary>
         internal static readonly List<dbmlGrvAcknoWiseRationCardDetailView> lstGrvAcknoWiseRationCardDetailView = new List<dbmlGrvAcknoWiseRationCardDetailView>
         {
-            new dbmlGrvAcknoWiseRationCardDetailView { AcknowledgmentId = 9001, RationCardId = 5001, ApplicantName = "Suresh Yadav", FatherName = "Ram Prasad Yadav", DOB = new DateTime(1970, 3, 14), ZZNoOfFamilyMember = 3, EmailId = "suresh.yadav@example.org", MobileNo = "9812205001" },
-            new dbmlGrvAcknoWiseRationCardDetailView { AcknowledgmentId = 9002, RationCardId = 5002, ApplicantName = "Priya Nair", FatherName = "Gopal Nair", DOB = new DateTime(1985, 11, 2), ZZNoOfFamilyMember = 2, EmailId = "priya.nair@example.org", MobileNo = "9812205101" }
+            new dbmlGrvAcknoWiseRationCardDetailView { AcknowledgmentId = 9001, RationCardId = 5001, RationCardNo = "RC1001", ApplicantName = "Suresh Yadav", FatherName = "Ram Prasad Yadav", DOB = new DateTime(1970, 3, 14), ZZNoOfFamilyMember = 3, EmailId = "suresh.yadav@example.org", MobileNo = "9812205001" },
+            new dbmlGrvAcknoWiseRationCardDetailView { AcknowledgmentId = 9002, RationCardId = 5002, RationCardNo = "RC1002", ApplicantName = "Priya Nair", FatherName = "Gopal Nair", DOB = new DateTime(1985, 11, 2), ZZNoOfFamilyMember = 2, EmailId = "priya.nair@example.org", MobileNo = "9812205101" }
         };
 
         internal static readonly List<dbmlGrvRationCardStatusView> lstGrvRationCardStatusView = new List<dbmlGrvRationCardStatusView>

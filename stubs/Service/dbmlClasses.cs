@@ -526,6 +526,7 @@ namespace Common.SmartePDSService
     {
         private int _AcknowledgmentId;
         private int _RationCardId;
+        private string _RationCardNo;
         private string _ApplicantName;
         private string _FatherName;
         private DateTime? _DOB;
@@ -535,6 +536,7 @@ namespace Common.SmartePDSService
 
         public int AcknowledgmentId { get { return _AcknowledgmentId; } set { _AcknowledgmentId = value; RaisePropertyChanged("AcknowledgmentId"); } }
         public int RationCardId { get { return _RationCardId; } set { _RationCardId = value; RaisePropertyChanged("RationCardId"); } }
+        public string RationCardNo { get { return _RationCardNo; } set { _RationCardNo = value; RaisePropertyChanged("RationCardNo"); } }
         public string ApplicantName { get { return _ApplicantName; } set { _ApplicantName = value; RaisePropertyChanged("ApplicantName"); } }
         public string FatherName { get { return _FatherName; } set { _FatherName = value; RaisePropertyChanged("FatherName"); } }
         public DateTime? DOB { get { return _DOB; } set { _DOB = value; RaisePropertyChanged("DOB"); } }

@@ -324,44 +324,46 @@ namespace OthersModule.ViewModels.EssentialCommodityViewModel
             if (!string.IsNullOrEmpty(id))
             {
                 int result;
-                // The TryParse result is ignored, so a non-numeric id leaves 0 here. The
-                // Convert.ToInt32 in the lookup below throws FormatException for the same text.
+                // The TryParse result is ignored, so a non-numeric id leaves 0 here, and the
+                // lookup below uses that value.
                 Int32.TryParse(id, out result);
 
                 this.intBusinessProcessId = result;
 
-                // FirstOrDefault gives null when no process has this id. The title code below
-                // reads CurrentItem without a null check, so the id must exist in
-                // commonStatic.dbmlBusinessProcessList.
-                this.CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == Convert.ToInt32(id));
+                // FirstOrDefault gives null when no process has this id. The titles are then
+                // left as they were.
+                this.CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == result);
                
-                // When both titles are present they are joined, for example "X" and "Y" give "X /
-                // Y". ViewTitleSMS always takes the English ViewTitle, even when that title is
-                // empty.
-                if (!string.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(this.CurrentItem.ViewTitle))
-                { 
-                    ViewTitle = System.Convert.ToString(this.CurrentItem.ViewTitleHindi) + " / " + System.Convert.ToString(this.CurrentItem.ViewTitle);
-
-                    ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
-                }
-                else if (!string.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi))
+                if (this.CurrentItem != null)
                 {
-                    ViewTitle = System.Convert.ToString(this.CurrentItem.ViewTitleHindi);
+                    // When both titles are present they are joined, for example "X" and "Y" give "X /
+                    // Y". ViewTitleSMS always takes the English ViewTitle, even when that title is
+                    // empty.
+                    if (!string.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(this.CurrentItem.ViewTitle))
+                    { 
+                        ViewTitle = System.Convert.ToString(this.CurrentItem.ViewTitleHindi) + " / " + System.Convert.ToString(this.CurrentItem.ViewTitle);
 
-                    ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
-                }
-                else if (!string.IsNullOrEmpty(this.CurrentItem.ViewTitle))
-                {
-                    ViewTitle = System.Convert.ToString(this.CurrentItem.ViewTitle);
+                        ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
+                    }
+                    else if (!string.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi))
+                    {
+                        ViewTitle = System.Convert.ToString(this.CurrentItem.ViewTitleHindi);
 
-                    ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
-                }
-                else
-                {
-                    // If both titles are empty, the screen falls back to BusinessProcessName.
-                    // ViewTitleSMS still receives the empty English title.
-                    ViewTitle = this.CurrentItem.BusinessProcessName;
-                    ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
+                        ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
+                    }
+                    else if (!string.IsNullOrEmpty(this.CurrentItem.ViewTitle))
+                    {
+                        ViewTitle = System.Convert.ToString(this.CurrentItem.ViewTitle);
+
+                        ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
+                    }
+                    else
+                    {
+                        // If both titles are empty, the screen falls back to BusinessProcessName.
+                        // ViewTitleSMS still receives the empty English title.
+                        ViewTitle = this.CurrentItem.BusinessProcessName;
+                        ViewTitleSMS = System.Convert.ToString(this.CurrentItem.ViewTitle);
+                    }
                 }
                 
                 // This is raised after the titles are set, so views bound to CurrentItem see the

@@ -333,22 +333,25 @@ namespace OthersModule.ViewModels.EssentialCommodityViewModel
 
                 this.intBusinessProcessId = intBusinessProcessId;
 
-                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == Convert.ToInt32(idString));
+                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == intBusinessProcessId);
 
-                // If both titles exist, they are joined Hindi first. For example, Hindi "H" and
-                // English "Inspection" give "H / Inspection".
-                if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                if (CurrentItem != null)
                 {
-                    ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
-                    ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
-                }
-                else
-                {
-                    // Otherwise the first non-empty value is used, in this order: Hindi title,
-                    // English title, BusinessProcessName. ViewTitleSMS always takes the English
-                    // title, which may be empty.
-                    ViewTitle = (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi)) ? Convert.ToString(CurrentItem.ViewTitleHindi) : ((!string.IsNullOrEmpty(CurrentItem.ViewTitle)) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName);
-                    ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                    // If both titles exist, they are joined Hindi first. For example, Hindi "H" and
+                    // English "Inspection" give "H / Inspection".
+                    if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                    {
+                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
+                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                    }
+                    else
+                    {
+                        // Otherwise the first non-empty value is used, in this order: Hindi title,
+                        // English title, BusinessProcessName. ViewTitleSMS always takes the English
+                        // title, which may be empty.
+                        ViewTitle = (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi)) ? Convert.ToString(CurrentItem.ViewTitleHindi) : ((!string.IsNullOrEmpty(CurrentItem.ViewTitle)) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName);
+                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                    }
                 }
 
                 // Raised after the titles are set, so bindings on CurrentItem read the process

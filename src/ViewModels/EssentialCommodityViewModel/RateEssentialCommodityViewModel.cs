@@ -331,22 +331,25 @@ namespace OthersModule.ViewModels.EssentialCommodityViewModel
 
                 this.intBusinessProcessId = intBusinessProcessId;
 
-                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == Convert.ToInt32(idString));
+                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == intBusinessProcessId);
                                 
-                // If both titles are present, the screen shows "Hindi / English". For example, "H"
-                // and "Rate" become "H / Rate".
-                if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                if (CurrentItem != null)
                 {
-                    ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
-                    ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
-                }
-                else
-                {
-                    // Otherwise the first non-empty value wins: Hindi title, then English title,
-                    // then BusinessProcessName. ViewTitleSMS always copies the English title, even
-                    // when it is empty.
-                    ViewTitle = (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi)) ? Convert.ToString(CurrentItem.ViewTitleHindi) : ((!string.IsNullOrEmpty(CurrentItem.ViewTitle)) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName);
-                    ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                    // If both titles are present, the screen shows "Hindi / English". For example, "H"
+                    // and "Rate" become "H / Rate".
+                    if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                    {
+                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
+                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                    }
+                    else
+                    {
+                        // Otherwise the first non-empty value wins: Hindi title, then English title,
+                        // then BusinessProcessName. ViewTitleSMS always copies the English title, even
+                        // when it is empty.
+                        ViewTitle = (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi)) ? Convert.ToString(CurrentItem.ViewTitleHindi) : ((!string.IsNullOrEmpty(CurrentItem.ViewTitle)) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName);
+                        ViewTitleSMS = Convert.ToString(CurrentItem.ViewTitle);
+                    }
                 }
 
                 // Sent after the titles are assigned, so anything bound to CurrentItem sees the

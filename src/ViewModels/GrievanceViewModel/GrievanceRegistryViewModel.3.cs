@@ -76,9 +76,8 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                             {
                                 objdbmlGrvRationCardMemberDetailViewList = objRCList.objdbmlGrvRationCardMemberDetailView;
                                 // This selects the saved member from the ration card's member
-                                // list. FirstOrDefault() returns null if the saved member is no
-                                // longer listed, and reading MemberDetailId from null would throw.
-                                rowdbmlGrievanceRegistration.FamilyMemberId = objdbmlGrvRationCardMemberDetailViewList.Where(Item => Item.MemberDetailId == intFamilyMamberId).FirstOrDefault().MemberDetailId;
+                                // list. A member no longer listed leaves no member selected.
+                                rowdbmlGrievanceRegistration.FamilyMemberId = objdbmlGrvRationCardMemberDetailViewList.Where(Item => Item.MemberDetailId == intFamilyMamberId).Select(Item => (int?)Item.MemberDetailId).FirstOrDefault();
                             }
                         }
                         else
@@ -126,7 +125,7 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                             if (objRCList.objdbmlGrvRationCardMemberDetailView != null && objRCList.objdbmlGrvRationCardMemberDetailView.Count > 0)
                             {
                                 objdbmlGrvRationCardMemberDetailViewList = objRCList.objdbmlGrvRationCardMemberDetailView;
-                                rowRCStatus.FamilyMemberId = objdbmlGrvRationCardMemberDetailViewList.Where(Item => Item.MemberDetailId == intFamilyMamberId).FirstOrDefault().MemberDetailId;
+                                rowRCStatus.FamilyMemberId = objdbmlGrvRationCardMemberDetailViewList.Where(Item => Item.MemberDetailId == intFamilyMamberId).Select(Item => (int?)Item.MemberDetailId).FirstOrDefault();
                             }
                         }
                         else
@@ -158,7 +157,7 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                                     // This sets FamilyMemberId on rowRCFAQ before rowRCFAQ is
                                     // replaced a few lines below. So the value lands on the object
                                     // that was bound earlier, not on the searched row.
-                                    rowRCFAQ.FamilyMemberId = objdbmlGrvRationCardMemberDetailViewList.Where(Item => Item.MemberDetailId == intFamilyMamberId).FirstOrDefault().MemberDetailId;
+                                    rowRCFAQ.FamilyMemberId = objdbmlGrvRationCardMemberDetailViewList.Where(Item => Item.MemberDetailId == intFamilyMamberId).Select(Item => (int?)Item.MemberDetailId).FirstOrDefault();
                                 }
                             }
                             else

@@ -155,10 +155,7 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                                     EnablePreview = true;
                                     EnableControl = true;
                                     rowRCStatus.ApplicantName = objreturndbmlGrvAcknoWiseRationCardDetailView.objdbmlGrvAcknoWiseRationCardDetailView.FirstOrDefault().ApplicantName;
-                                    // RationCardNo on this row is overwritten with the internal
-                                    // RationCardId, not the printed card number. Whatever displays
-                                    // or saves RationCardNo afterwards sees that id.
-                                    rowRCStatus.RationCardNo =Convert.ToString( objreturndbmlGrvAcknoWiseRationCardDetailView.objdbmlGrvAcknoWiseRationCardDetailView.FirstOrDefault().RationCardId);
+                                    rowRCStatus.RationCardNo =Convert.ToString( objreturndbmlGrvAcknoWiseRationCardDetailView.objdbmlGrvAcknoWiseRationCardDetailView.FirstOrDefault().RationCardNo);
                                     rowRCStatus.HOFName = objreturndbmlGrvAcknoWiseRationCardDetailView.objdbmlGrvAcknoWiseRationCardDetailView.FirstOrDefault().ApplicantName;
                                     rowRCStatus.FathersName = objreturndbmlGrvAcknoWiseRationCardDetailView.objdbmlGrvAcknoWiseRationCardDetailView.FirstOrDefault().FatherName;
                                     rowRCStatus.DOB = objreturndbmlGrvAcknoWiseRationCardDetailView.objdbmlGrvAcknoWiseRationCardDetailView.FirstOrDefault().DOB;

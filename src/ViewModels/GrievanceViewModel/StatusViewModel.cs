@@ -192,24 +192,27 @@ namespace OthersModule.ViewModels.GrievanceViewModel
                 // A value that does not parse leaves outId at zero, which is what gets stored.
                 int.TryParse(id, out outId);
                 intBusinessProcessId = outId;
-                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == Convert.ToInt32(id));
+                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == outId);
 
-                // With both titles the result is "Hindi / English", so "A" and "B" become "A / B".
-                // Otherwise whichever one is present is used, and with neither the process name is
-                // used.
-                if (!String.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !String.IsNullOrEmpty(CurrentItem.ViewTitle))
+                if (CurrentItem != null)
                 {
-                    ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
-                }
-                else
-                {
-                    if (!String.IsNullOrEmpty(CurrentItem.ViewTitleHindi))
-                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi);
-                    else if (!String.IsNullOrEmpty(CurrentItem.ViewTitle))
-                        ViewTitle = Convert.ToString(CurrentItem.ViewTitle);
+                    // With both titles the result is "Hindi / English", so "A" and "B" become "A / B".
+                    // Otherwise whichever one is present is used, and with neither the process name is
+                    // used.
+                    if (!String.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !String.IsNullOrEmpty(CurrentItem.ViewTitle))
+                    {
+                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
+                    }
                     else
-                        ViewTitle = CurrentItem.BusinessProcessName;
+                    {
+                        if (!String.IsNullOrEmpty(CurrentItem.ViewTitleHindi))
+                            ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi);
+                        else if (!String.IsNullOrEmpty(CurrentItem.ViewTitle))
+                            ViewTitle = Convert.ToString(CurrentItem.ViewTitle);
+                        else
+                            ViewTitle = CurrentItem.BusinessProcessName;
 
+                    }
                 }
                 // Raised after the title is set so that bindings on CurrentItem see the item just
                 // chosen.

@@ -284,7 +284,7 @@ namespace OthersModule.ViewModels.SLAViewModel
                         rowdbmlSLARegistration.TimeSchedulePropId = objreturn.lstdbmlSLRequierment.FirstOrDefault().TimeSchedulePropId;
                         rowdbmlSLARegistration.PenaltyTypePropId = objreturn.lstdbmlSLRequierment.FirstOrDefault().PenaltyTypePropId;
                     }
-                    else
+                    else if (objreturn != null)
                     {
                         commonStatic.MessageBoxError(objreturn.objdbmlStatus.Status);
                     }
@@ -702,13 +702,16 @@ namespace OthersModule.ViewModels.SLAViewModel
                                     }
                                     else
                                     {
+                                        // The search window stays open; the hide below is skipped.
                                         ShowSearchWindow(true);
+                                        return;
                                     }
                                 }
                                 else
                                 {
                                     isBusy = false;
                                     ShowSearchWindow(true);
+                                    return;
                                 }
                                 break;
                             default:
@@ -1365,20 +1368,23 @@ namespace OthersModule.ViewModels.SLAViewModel
                 // A non-numeric id leaves BusinessProcessId at 0.
                 int.TryParse(id, out _id);
                 BusinessProcessId = _id;
-                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == Convert.ToInt32(id));
+                CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == _id);
 
                 ViewTitle = Convert.ToString(navigationContext.Parameters["ViewTitleHin"]) + "  " + Convert.ToString(navigationContext.Parameters["ViewTitleEng"]);
 
-                // The title comes from the business process entry: "Hindi / English" when both are
-                // set, else whichever one is set, else BusinessProcessName. With ViewTitleHindi
-                // "X" and ViewTitle "Y" the title is "X / Y".
-                if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                if (CurrentItem != null)
                 {
-                    ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
-                }
-                else
-                {
-                    ViewTitle = !string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) ? Convert.ToString(CurrentItem.ViewTitleHindi) : !string.IsNullOrEmpty(CurrentItem.ViewTitle) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName;
+                    // The title comes from the business process entry: "Hindi / English" when both are
+                    // set, else whichever one is set, else BusinessProcessName. With ViewTitleHindi
+                    // "X" and ViewTitle "Y" the title is "X / Y".
+                    if (!string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) && !string.IsNullOrEmpty(CurrentItem.ViewTitle))
+                    {
+                        ViewTitle = Convert.ToString(CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(CurrentItem.ViewTitle);
+                    }
+                    else
+                    {
+                        ViewTitle = !string.IsNullOrEmpty(CurrentItem.ViewTitleHindi) ? Convert.ToString(CurrentItem.ViewTitleHindi) : !string.IsNullOrEmpty(CurrentItem.ViewTitle) ? Convert.ToString(CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName;
+                    }
                 }
 
                 RaisePropertyChanged("CurrentItem");

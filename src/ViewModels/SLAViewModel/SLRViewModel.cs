@@ -616,13 +616,16 @@ namespace OthersModule.ViewModels.SLAViewModel
                                 }
                                 else
                                 {
+                                    // The search window stays open; the hide below is skipped.
                                     ShowSearchWindow(true);
+                                    return;
                                 }
                             }
                             else
                             {
                                 isBusy = false;
                                 ShowSearchWindow(true);
+                                return;
                             }
                         }
                     }
@@ -1029,15 +1032,18 @@ namespace OthersModule.ViewModels.SLAViewModel
                 Int32.TryParse(id, out outid);
 
                 this.BusinessProcessId = outid;
-                this.CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == System.Convert.ToInt32(id));
+                this.CurrentItem = commonStatic.dbmlBusinessProcessList.FirstOrDefault(item => item.BusinessProcessId == outid);
                this.ViewTitle =  Convert.ToString(navigationContext.Parameters["ViewTitleHin"] )+ "  " + Convert.ToString(navigationContext.Parameters["ViewTitleEng"]);
-                if (!String.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi) && !String.IsNullOrEmpty(this.CurrentItem.ViewTitle))
+                if (this.CurrentItem != null)
                 {
-                    this.ViewTitle = Convert.ToString(this.CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(this.CurrentItem.ViewTitle);
-                }
-                else
-                {
-                    this.ViewTitle = (!String.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi)) ? Convert.ToString(this.CurrentItem.ViewTitleHindi) : (!String.IsNullOrEmpty(this.CurrentItem.ViewTitle)) ? Convert.ToString(this.CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName; ;
+                    if (!String.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi) && !String.IsNullOrEmpty(this.CurrentItem.ViewTitle))
+                    {
+                        this.ViewTitle = Convert.ToString(this.CurrentItem.ViewTitleHindi) + " / " + Convert.ToString(this.CurrentItem.ViewTitle);
+                    }
+                    else
+                    {
+                        this.ViewTitle = (!String.IsNullOrEmpty(this.CurrentItem.ViewTitleHindi)) ? Convert.ToString(this.CurrentItem.ViewTitleHindi) : (!String.IsNullOrEmpty(this.CurrentItem.ViewTitle)) ? Convert.ToString(this.CurrentItem.ViewTitle) : CurrentItem.BusinessProcessName; ;
+                    }
                 }
                 RaisePropertyChanged("CurrentItem");
             }
